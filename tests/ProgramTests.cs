@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace getmoreram.Tests
@@ -24,6 +25,15 @@ namespace getmoreram.Tests
             Assert.Contains("Welcome to GetMoreRAM", output);
             Assert.Contains("g - get more RAM", output);
             Assert.DoesNotContain("Total memory", output);
+        }
+
+        [Fact]
+        public void LowercaseGShowsTotalMemoryAndEchoesTheAmount()
+        {
+            string memTotal = Regex.Match(File.ReadAllText("/proc/meminfo"), @"MemTotal:\s+(\d+)").Groups[1].Value;
+            string output = Run("g\n4096\n");
+            Assert.Contains("Total memory before upgrade: " + memTotal + " KB", output);
+            Assert.Matches(@"Getting 4096 KB of RAM\.\.\.\s+Done!", output);
         }
     }
 }
